@@ -1,0 +1,8 @@
+using MelonLoader;
+
+namespace HBMP
+{
+    public class HBMPMod : MelonMod
+    {
+    }
+}
