@@ -9,7 +9,7 @@ namespace HBMP.Messages.Handlers
     {
         public override PacketByteBuf CompressData(MessageData messageData)
         {
-            EnemySkinRandomizeData socketData = (EnemySkinRandomizeData)(MessageData)messageData;
+            EnemySkinRandomizeData socketData = (EnemySkinRandomizeData)messageData;
 
             PacketByteBuf writer = new PacketByteBuf();
 
