@@ -17,7 +17,7 @@ namespace UnityEngine
     {
         public GameObject gameObject;
 
-        public static implicit operator bool(MonoBehaviour behaviour) => (object)behaviour != null;
+        public static implicit operator bool(MonoBehaviour behaviour) => behaviour != null;
     }
 }
 
